@@ -120,8 +120,8 @@ namespace ClientSystemParam
                     cpu.Name = (string)mo["Name"];
                 }
                 //关闭对象和回收资源
-                moc = null;
-                mcProcessor = null;
+                moc.Dispose();
+                mcProcessor.Dispose();
                 return cpu;
             }
             catch
@@ -237,8 +237,8 @@ namespace ClientSystemParam
                     }
                 }
                 //关闭对象和回收资源
-                moc = null;
-                mcAdatper = null;
+                moc.Dispose();
+                mcAdatper.Dispose();
                 return netInfo;
             }
             catch (Exception ex)
@@ -269,8 +269,8 @@ namespace ClientSystemParam
                     HDid = (string)mo.Properties["Model"].Value;
                 }
                 //关闭对象和回收资源
-                mocHDid = null;
-                mcHDid = null;
+                mocHDid.Dispose();
+                mcHDid.Dispose();
                 return "硬盘序列号：" + HDid;
             }
             catch
@@ -298,8 +298,8 @@ namespace ClientSystemParam
                     UserNameID = mo["UserName"].ToString();
                 }
                 //关闭对象和回收资源
-                moUserNameID = null;
-                mcUserNameID = null;
+                moUserNameID.Dispose();
+                mcUserNameID.Dispose();
                 return "系统登录用户名：" + UserNameID;
             }
             catch
@@ -325,8 +325,8 @@ namespace ClientSystemParam
                     SystemType = mo["SystemType"].ToString();
                 }
                 //关闭对象和回收资源
-                mocSystemType = null;
-                mcSystemType = null;
+                mocSystemType.Dispose();
+                mcSystemType.Dispose();
                 return "电脑类型:" + SystemType;
             }
             catch
@@ -359,8 +359,8 @@ namespace ClientSystemParam
                     physicalMemory.TotalPhysicalMemory = (long.Parse(mo["TotalPhysicalMemory"].ToString()) / 1024 / 1024).ToString();
                 }
                 //关闭对象和回收资源
-                mocPhysicalMemory = null;
-                mcPhysicalMemory = null;
+                mocPhysicalMemory.Dispose();
+                mcPhysicalMemory.Dispose();
                 return physicalMemory;
             }
             catch (Exception ex)

@@ -8,13 +8,18 @@ using System.Runtime.InteropServices;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string path;
 
         public ManagementClass(string path)
         {
             this.path = path;
+        }
+
+        // Nothing native is held here; WMI's handles are released by Dispose on Windows.
+        public void Dispose()
+        {
         }
 
         public ManagementObjectCollection GetInstances()
@@ -61,7 +66,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly ManagementObject[] instances;
 
@@ -73,6 +78,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return instances.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 
