@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Gecko.Net;
 
 namespace ClientSystemParam.model
 {

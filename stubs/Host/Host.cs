@@ -40,13 +40,3 @@ namespace Gecko.webform.moduleDialog
         public static string returnValue;
     }
 }
-
-namespace Gecko.Net
-{
-    /// <summary>
-    /// GeckoFX's namespace, imported by the model files; the stand-in only makes it exist.
-    /// </summary>
-    internal class Placeholder
-    {
-    }
-}
