@@ -17,22 +17,19 @@ namespace ClientSystemParam.util
       {
           //获取本机计算机上的网络接口对象  
           NetworkInterface[] netCards = NetworkInterface.GetAllNetworkInterfaces();
-          //定义一个字符串变量  
-          StringBuilder netcardInfo = new StringBuilder();
           ArrayList netcardList = new ArrayList();
           NetworkAdepter netCard = null;
-          NetworkAdepter[] result = null;
 
           //循环所有计算机上的网络接口  
-          foreach (NetworkInterface netCard0 in netCards)
+          foreach (NetworkInterface netInterface in netCards)
           {
               netCard = new NetworkAdepter();
-              netCard.Caption = netCard0.Name;
-              netCard.MediaSubType = netCard0.NetworkInterfaceType.ToString();
+              netCard.Caption = netInterface.Name;
+              netCard.MediaSubType = netInterface.NetworkInterfaceType.ToString();
               // MAC is uppercase hex without separators, e.g. "001122AABBCC"; empty when the
               // adapter has none.
-              netCard.MacAddrress =netCard0.GetPhysicalAddress().ToString();
-              IPInterfaceProperties ClientInfo = netCard0.GetIPProperties();
+              netCard.MacAddrress =netInterface.GetPhysicalAddress().ToString();
+              IPInterfaceProperties ClientInfo = netInterface.GetIPProperties();
               //检索描述符对象。  
               UnicastIPAddressInformationCollection UnicastIPInfoCol = ClientInfo.UnicastAddresses;   //IP信息  
               foreach (UnicastIPAddressInformation UnicastIPInfo in UnicastIPInfoCol)
