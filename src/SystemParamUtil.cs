@@ -68,8 +68,7 @@ namespace ClientSystemParam
             // depend on the WMI service.
             resultObj.networkAdepter = NetAdapterUtil.ShowNetworkInterfaceMessage();
             result.resultObj = resultObj;
-            String resultstr = JsonUtil.ToJson(result);
-            return resultstr;
+            return JsonUtil.ToJson(result);
         }
 
         public static string GetDeviceInfo(String initParam) //获取设备信息
@@ -93,8 +92,7 @@ namespace ClientSystemParam
             resultObj.disk = GetDiskInfo();
             resultObj.memory = GetPhysicalMemory();
             result.resultObj = resultObj;
-            String resultstr = JsonUtil.ToJson(result);
-            return resultstr;
+            return JsonUtil.ToJson(result);
         }
 
 
