@@ -16,7 +16,7 @@ namespace ClientSystemParam
     {
         
         /// <summary>
-        /// 显示模态1对话框 
+        /// 显示模态对话框 
         /// </summary>
         /// <param name="paramNode">初始化参数节点</param>
         /// <returns>是否正常关闭</returns>
@@ -215,8 +215,8 @@ namespace ClientSystemParam
             try
             {
                 string netInfo = "";
-                ManagementClass mcAdatper = new ManagementClass("Win32_NetworkAdapter");
-                ManagementObjectCollection moc = mcAdatper.GetInstances();
+                ManagementClass mcAdapter = new ManagementClass("Win32_NetworkAdapter");
+                ManagementObjectCollection moc = mcAdapter.GetInstances();
                 foreach (ManagementObject mo in moc)
                 {
                     // Adapters without a connection status are skipped before the ushort cast,
@@ -236,7 +236,7 @@ namespace ClientSystemParam
                 }
                 //关闭对象和回收资源
                 moc.Dispose();
-                mcAdatper.Dispose();
+                mcAdapter.Dispose();
                 return netInfo;
             }
             catch (Exception ex)
@@ -288,15 +288,15 @@ namespace ClientSystemParam
                 //创建ManagementClass对象
                 ManagementClass mcUserNameID = new ManagementClass("Win32_ComputerSystem");
                 //获取Win32_ComputerSystem实例的集合
-                ManagementObjectCollection moUserNameID = mcUserNameID.GetInstances();
+                ManagementObjectCollection mocUserNameID = mcUserNameID.GetInstances();
                 //遍历集合中的每个对象
-                foreach (ManagementObject mo in moUserNameID)
+                foreach (ManagementObject mo in mocUserNameID)
                 {
                     // ToString on a null UserName throws, and the catch turns that into "unknow".
                     UserNameID = mo["UserName"].ToString();
                 }
                 //关闭对象和回收资源
-                moUserNameID.Dispose();
+                mocUserNameID.Dispose();
                 mcUserNameID.Dispose();
                 return "系统登录用户名：" + UserNameID;
             }
