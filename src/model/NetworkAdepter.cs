@@ -13,7 +13,7 @@ namespace ClientSystemParam.model
         private string macAddrress;
         private string iPAddress;
         private string iPSubnet;
-        private string dfaultIPGateway;
+        private string defaultIPGateway;
         private string dNSServerSearchOrder;
        
         [DataMember]
@@ -31,7 +31,7 @@ namespace ClientSystemParam.model
         [DataMember]
         public string IPSubnet { get => iPSubnet; set => iPSubnet = value; }
         [DataMember]
-        public string DefaultIPGateway { get => dfaultIPGateway; set => dfaultIPGateway = value; }
+        public string DefaultIPGateway { get => defaultIPGateway; set => defaultIPGateway = value; }
         [DataMember]
         public string DNSServerSearchOrder { get => dNSServerSearchOrder; set => dNSServerSearchOrder = value; }
     }
